@@ -36,7 +36,7 @@ public static class Input
     public static Vector3 mousePosition;
     public static int? pressed;
     public static bool GetMouseButtonDown(int button) => pressed == button;
-    public static bool GetKeyDown(KeyCode key) => pressed == key - KeyCode.Mouse0;
+    public static bool GetKeyDown(KeyCode key) => GetMouseButtonDown(key - KeyCode.Mouse0);
 }
 
 public static class Time
