@@ -24,7 +24,6 @@ public class MouseFollow : MonoBehaviour
             // from it, so the target stays unchanged.
             if (plane.Raycast(mouseRay, out distance))
             {
-                Vector3 planePoint = mouseRay.GetPoint(distance);
                 targetPosition = mouseRay.GetPoint(distance);
             }
         }
