@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class RoomRotate : MonoBehaviour
 {
-    public object mentalState;
+    public bool mentalState;
     public GameObject wall01;
     public GameObject wall02;
     public GameObject wall03;
@@ -24,7 +24,7 @@ public class RoomRotate : MonoBehaviour
         {
             // Only every other right click moves the walls; the click in between just resets the
             // state.
-            if (!((bool)mentalState))
+            if (!mentalState)
             {
                 print("Mouse 2 was pressed");
                 // Keep wall01's old position, because wall01 is moved before wall03 reads it.
