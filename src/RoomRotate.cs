@@ -28,7 +28,7 @@ public class RoomRotate : MonoBehaviour
             {
                 print("Mouse 2 was pressed");
                 // Keep wall01's old position, because wall01 is moved before wall03 reads it.
-                var tempX2 = wall01.transform.localPosition;
+                var oldWall01Position = wall01.transform.localPosition;
                 print("x2" + wall02.transform.localPosition.x);
                 print("y2" + wall02.transform.localPosition.y);
                 print("z2" + wall02.transform.localPosition.z);
@@ -41,7 +41,7 @@ public class RoomRotate : MonoBehaviour
                 wall06.transform.Rotate(new Vector3(rotationAmount, 0, 0));
                 wall06.transform.position = Vector3.Lerp(wall03.transform.localPosition, wall03.transform.localPosition, 0);
                 wall03.transform.Rotate(new Vector3(rotationAmount, 0, 0));
-                wall03.transform.position = Vector3.Lerp(tempX2, tempX2, 0);
+                wall03.transform.position = Vector3.Lerp(oldWall01Position, oldWall01Position, 0);
                 wall04.transform.Rotate(new Vector3(0, rotationAmount, 0));
                 wall05.transform.Rotate(new Vector3(0, rotationAmount, 0));
                 mentalState = true;
